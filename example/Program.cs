@@ -1,0 +1,19 @@
+using System;
+
+namespace ZalleDor
+{
+    public static class Program
+    {
+        // Example <settings folder> <call>...
+        public static void Main(string[] args)
+        {
+            MainWorker.userPathSettings = args[0];
+            WatchList.OpenWatchListFile();
+            for (int i = 1; i < args.Length; i++)
+            {
+                Console.WriteLine("{0}: \"{1}\" listed {2}, LoTW {3}", args[i], WatchList.SearchWatchList(args[i]),
+                    WatchList.SearchWatchListBool(args[i]), LoTWUsers.CheckIfInList(args[i]));
+            }
+        }
+    }
+}

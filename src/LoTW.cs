@@ -22,7 +22,7 @@ namespace ZalleDor
         public static void OpenWatchListFile()
         {
             //PRIMARY FILE
-            string userall = (string)(MainWorker.userPathSettings).Clone(); ;
+            string userall = MainWorker.userPathSettings;
             // The settings path is rewritten to point at the companion program's folder, e.g. a
             // path containing VA-QSO-Party becomes the same path with ACLog.
             userall = userall.Replace("VA-QSO-Party", "ACLog");

@@ -22,15 +22,15 @@ namespace ZalleDor
         public static void OpenWatchListFile()
         {
             //PRIMARY FILE
-            string userall = MainWorker.userPathSettings;
+            string WatchListFolder = MainWorker.userPathSettings;
             // The settings path is rewritten to point at the companion program's folder, e.g. a
             // path containing VA-QSO-Party becomes the same path with ACLog.
-            userall = userall.Replace("VA-QSO-Party", "ACLog");
-            if (!ApplicationPath.DirectoryExists(userall))
+            WatchListFolder = WatchListFolder.Replace("VA-QSO-Party", "ACLog");
+            if (!ApplicationPath.DirectoryExists(WatchListFolder))
             {
                 return;
             }
-            string FileName = userall + "\\" + "WatchList.txt";
+            string FileName = WatchListFolder + "\\" + "WatchList.txt";
             try
             {
 
@@ -46,17 +46,17 @@ namespace ZalleDor
                     string[] list = FileFunctions.ReadAsciiFile(FileName, true);
                     foreach (string text in list)
                     {
-                        VariablesWatchListRecords KeyRecordsNew = new VariablesWatchListRecords();
+                        VariablesWatchListRecords NewRecord = new VariablesWatchListRecords();
 
                         // A line without a comma yields one field, so indexing [1] throws; the
                         // catch then shows the error and stops loading, keeping only the lines
                         // read so far.
-                        List<string> SplitCountries = StringFunctions.ParseCommaDelimitedData(text);
+                        List<string> Fields = StringFunctions.ParseCommaDelimitedData(text);
 
-                        KeyRecordsNew.Call = SplitCountries[0];
-                        KeyRecordsNew.Description = SplitCountries[1];
+                        NewRecord.Call = Fields[0];
+                        NewRecord.Description = Fields[1];
 
-                        WatchListRecords.WatchlistRecords.Add(KeyRecordsNew);
+                        WatchListRecords.WatchlistRecords.Add(NewRecord);
 
 
                     }
